@@ -43,7 +43,7 @@ public class CustomNetworkManager : NetworkManager
 	    //然后服务器根据Prefab生成Avatar
 	    GameObject player = Instantiate(avatarSpwan[0]);
 	    // Set before AddPlayerForConnection, so the name goes out with the spawn.
-	    player.GetComponent<Avatar>().NetworkplayerName = message.name;
+	    player.GetComponent<Avatar>().playerName = message.name;
 	    //生成AvatarObj，然后与Connect对应。
 	    NetworkServer.AddPlayerForConnection(conn, player);
     }

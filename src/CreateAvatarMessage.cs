@@ -1,0 +1,6 @@
+using Mirror;
+
+public struct CreateAvatarMessage : NetworkMessage
+{
+    public string name;
+}
