@@ -24,6 +24,12 @@ public class CustomNetworkManager : NetworkManager
     	NetworkServer.RegisterHandler<CreateAvatarMessage>(OnCreateCharacter);
     } 
 
+    public override void OnStartClient()
+    {
+	    base.OnStartClient();
+	    EventHandler.StartClient();
+    }
+
     public override void OnClientConnect()
     {
 	    base.OnClientConnect();

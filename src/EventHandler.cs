@@ -8,4 +8,12 @@ public static class EventHandler
     public delegate void Client();
 
     public static event Client OnStartClient;
+
+    /// <summary>
+    /// Raises OnStartClient; CustomNetworkManager calls it when the client starts.
+    /// </summary>
+    public static void StartClient()
+    {
+        OnStartClient?.Invoke();
+    }
 }
