@@ -19,7 +19,6 @@ public static class Program
         networkAnimator.animator = prefab.AddComponent<Animator>();
         prefab.AddComponent<CustomShooterMeleeInput>().networkAnimator = networkAnimator;
         var test = prefab.AddComponent<Test>();
-        // The camera and the controls, off in the prefab.
         foreach (var f in typeof(Test).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
         {
             var value = f.FieldType == typeof(GameObject) ? (object)prefab.children[0] : prefab.components.Find(f.FieldType.IsInstanceOfType) ?? prefab.AddComponent(f.FieldType);

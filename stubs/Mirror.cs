@@ -49,7 +49,6 @@ namespace Mirror
 
         public static void RegisterHandler<T>(Action<NetworkConnectionToClient, T> handler) where T : NetworkMessage => handlers[typeof(T)] = handler;
 
-        // The client's own copy, from the prefab it registered, gets the [SyncVar] values and is the local player.
         public static void AddPlayerForConnection(NetworkConnectionToClient conn, GameObject player)
         {
             if (!NetworkClient.prefabs.TryGetValue(player.name, out var prefab))
