@@ -36,7 +36,7 @@ public abstract class Singleton<T> : MonoBehaviour where T : Singleton<T>
     {
         if (_instance != null)
         { 
-            Debug.LogWarning("Second instance of " + typeof(T)?.ToString() + " created. Automatic self-destruct triggered.");
+            Debug.LogWarning("Second instance of " + typeof(T).ToString() + " created. Automatic self-destruct triggered.");
             // Removes the duplicate's whole GameObject, not just the component.
             Destroy(gameObject);
             return;
